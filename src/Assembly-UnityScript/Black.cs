@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Black : MonoBehaviour {
+	public virtual void Awake () {
+		GetComponent<Renderer>().material.color = Color.black;
+	}
+	public virtual void OnMouseUp () {
+		Brush.Code = 1;
+	}
+	public virtual void Main () {
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Blue : MonoBehaviour {
+	public virtual void Awake () {
+		GetComponent<Renderer>().material.color = Color.blue;
+	}
+	public virtual void OnMouseUp () {
+		Brush.Code = 2;
+	}
+	public virtual void Main () {
+	}
+}

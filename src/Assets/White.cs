@@ -1,0 +1,14 @@
+using System;
+
+[Serializable]
+public class White : UnityEngine.MonoBehaviour
+{
+	public White() {
+	}
+	public virtual void Awake() {
+		GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.white;
+	}
+	public virtual void OnMouseUp() {
+		Brush.Code = 8;
+	}
+}
