@@ -179,4 +179,34 @@ public class JobTests
 		Assert.StartsWith("screen saved to zalrilio/ ZALRILIO GAME ", Run("click Save"));
 		Assert.Single(Directory.GetFiles("zalrilio"));
 	}
+
+	static void OnlyPictureActive(int k)
+	{
+		for (int n = 1; n <= 15; n++) Assert.Equal(n == k, GameObject.all.Find(o => o.name == "Picture " + n).activeSelf);
+	}
+
+	[Fact]
+	public void ChoosingAPictureLoadsItsLevelWithOnlyItsPictureActive()
+	{
+		Start(1);
+		Run("press Pictures 4");
+		Assert.Equal(5, Application.loadedLevel);
+		Run("show");
+		OnlyPictureActive(4);
+		Start(1);
+		Run("press Pictures 15", "show");
+		Assert.Equal(16, Application.loadedLevel);
+		OnlyPictureActive(15);
+	}
+
+	[Fact]
+	public void NewInTheHomeMenuResetsThePictureInThePictureSelection()
+	{
+		Start(1);
+		Run("press Pictures 2");
+		Assert.Equal(2, Environment.Picture);
+		Run("press Home 1", "press Home 3");
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(0, Environment.Picture);
+	}
 }

@@ -37,13 +37,13 @@ public class Environment : MonoBehaviour
 		GUILayout.FlexibleSpace();
 		GUILayout.Space(25);
 			GUI.skin=Picture1;
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(2);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=1; Application.LoadLevel(2);}
 			GUI.skin=Picture2;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(3);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=2; Application.LoadLevel(3);}
 			GUI.skin=Picture3;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(4);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=3; Application.LoadLevel(4);}
 		GUILayout.FlexibleSpace();
 		GUILayout.EndVertical();
 		GUILayout.FlexibleSpace();
@@ -57,13 +57,13 @@ public class Environment : MonoBehaviour
 		GUILayout.FlexibleSpace();
 		GUILayout.Space(25);
 			GUI.skin=Picture4;
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(5);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=4; Application.LoadLevel(5);}
 			GUI.skin=Picture5;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(6);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=5; Application.LoadLevel(6);}
 			GUI.skin=Picture6;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(7);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=6; Application.LoadLevel(7);}
 		GUILayout.FlexibleSpace();
 		GUILayout.EndVertical();
 		GUILayout.FlexibleSpace();
@@ -77,13 +77,13 @@ public class Environment : MonoBehaviour
 		GUILayout.FlexibleSpace();
 		GUILayout.Space(25);
 			GUI.skin=Picture7;
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(8);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=7; Application.LoadLevel(8);}
 			GUI.skin=Picture8;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(9);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=8; Application.LoadLevel(9);}
 			GUI.skin=Picture9;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(10);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=9; Application.LoadLevel(10);}
 		GUILayout.FlexibleSpace();
 		GUILayout.EndVertical();
 		GUILayout.FlexibleSpace();
@@ -97,13 +97,13 @@ public class Environment : MonoBehaviour
 		GUILayout.FlexibleSpace();
 		GUILayout.Space(25);
 		GUI.skin=Picture10;
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(11);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=10; Application.LoadLevel(11);}
 			GUI.skin=Picture11;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(12);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=11; Application.LoadLevel(12);}
 			GUI.skin=Picture12;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(13);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=12; Application.LoadLevel(13);}
 		GUILayout.FlexibleSpace();
 		GUILayout.EndVertical();
 		GUILayout.FlexibleSpace();
@@ -117,13 +117,13 @@ public class Environment : MonoBehaviour
 		GUILayout.FlexibleSpace();
 		GUILayout.Space(25);
 		GUI.skin=Picture13;
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(14);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=13; Application.LoadLevel(14);}
 			GUI.skin=Picture14;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(15);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=14; Application.LoadLevel(15);}
 			GUI.skin=Picture15;
 		GUILayout.Space(25);
-			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Application.LoadLevel(16);}
+			if(GUILayout.Button("",GUILayout.Height(100),GUILayout.Width(100))){ Picture=15; Application.LoadLevel(16);}
 		GUILayout.FlexibleSpace();
 		GUILayout.EndVertical();
 		GUILayout.FlexibleSpace();
