@@ -209,4 +209,14 @@ public class JobTests
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.Equal(0, Environment.Picture);
 	}
+
+	[Fact]
+	public void ASwatchShowsItsColourAndATapMakesItTheBrushColour()
+	{
+		Start(2);
+		Assert.Equal(Color.black, Colour("Black"));
+		Run("click Black", "click Region 1", "click Olive", "click Region 2");
+		Assert.Equal(Color.black, Colour("Region 1"));
+		Assert.Equal(new Color(0.23f, 0.33f, 0.14f), Colour("Region 2"));
+	}
 }

@@ -6,7 +6,7 @@ public class Black : MonoBehaviour {
 		GetComponent<Renderer>().material.color = Color.black;
 	}
 	public virtual void OnMouseUp () {
-		Brush.Code = 1;
+		Brush.Code = 29;
 	}
 	public virtual void Main () {
 	}

@@ -6,7 +6,7 @@ public class Blue : MonoBehaviour {
 		GetComponent<Renderer>().material.color = Color.blue;
 	}
 	public virtual void OnMouseUp () {
-		Brush.Code = 2;
+		Brush.Code = 7;
 	}
 	public virtual void Main () {
 	}

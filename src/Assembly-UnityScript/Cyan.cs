@@ -6,7 +6,7 @@ public class Cyan : MonoBehaviour {
 		GetComponent<Renderer>().material.color = Color.cyan;
 	}
 	public virtual void OnMouseUp () {
-		Brush.Code = 3;
+		Brush.Code = 10;
 	}
 	public virtual void Main () {
 	}

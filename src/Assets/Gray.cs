@@ -14,6 +14,6 @@ public class Gray : MonoBehaviour
 	
 	public virtual void OnMouseUp()
 	{
-		Brush.Code=4;
+		Brush.Code=18;
 	}
 }

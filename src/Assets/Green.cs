@@ -12,6 +12,6 @@ public class Green : MonoBehaviour
 	
 	public virtual void OnMouseUp()
 	{
-		Brush.Code=5;
+		Brush.Code=12;
 	}
 }

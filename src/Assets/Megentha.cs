@@ -12,6 +12,6 @@ public class Megentha : MonoBehaviour
 	
 	public virtual void OnMouseUp()
 	{
-		Brush.Code=6;
+		Brush.Code=2;
 	}
 }

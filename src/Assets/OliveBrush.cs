@@ -12,7 +12,7 @@ public class OliveBrush : MonoBehaviour
 	
 	public virtual void OnMouseUp()
 	{
-		Brush.Code=10;
+		Brush.Code=17;
 		GetComponent<Renderer>().material.color=new Color(5, 3, 0);
 	}
 }

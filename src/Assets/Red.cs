@@ -9,6 +9,6 @@ public class Red : UnityEngine.MonoBehaviour
 		GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.red;
 	}
 	public virtual void OnMouseUp() {
-		Brush.Code = 7;
+		Brush.Code = 1;
 	}
 }

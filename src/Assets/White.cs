@@ -9,6 +9,6 @@ public class White : UnityEngine.MonoBehaviour
 		GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.white;
 	}
 	public virtual void OnMouseUp() {
-		Brush.Code = 8;
+		Brush.Code = 30;
 	}
 }

@@ -9,6 +9,6 @@ public class Yellow : UnityEngine.MonoBehaviour
 		GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.yellow;
 	}
 	public virtual void OnMouseUp() {
-		Brush.Code = 9;
+		Brush.Code = 16;
 	}
 }
