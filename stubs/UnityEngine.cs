@@ -16,7 +16,7 @@ namespace UnityEngine
 		public static List<GameObject> all = new List<GameObject>();
 		public string name;
 		public bool activeSelf = true;
-		public List<Component> components = new List<Component>();
+		List<Component> components = new List<Component>();
 		// the labels of the buttons that this object's OnGUI drew in the last frame
 		public List<string> buttons = new List<string>();
 
