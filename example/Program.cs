@@ -94,8 +94,8 @@ public class Host
 		else if (words[0] == "leave") target.SendMessage("OnMouseExit");
 		else if (words[0] == "press")
 		{
-			GUI.pressed = target;
-			GUI.pressedButton = int.Parse(words[words.Length - 1]);
+			if (int.TryParse(words[words.Length - 1], out GUI.pressedButton)) GUI.pressed = target;
+			else Console.WriteLine("press NAME N: N is a number");
 		}
 		foreach (GameObject gameObject in GameObject.all.ToArray()) gameObject.SendMessage("Update");
 		foreach (GameObject gameObject in GameObject.all.ToArray()) GUI.Draw(gameObject);

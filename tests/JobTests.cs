@@ -38,14 +38,14 @@ public class JobTests
 	}
 
 	[Fact]
-	public void TheStartBuildsTheMainMenuAndReportsANameThatNoActiveObjectHas()
+	public void TheStartBuildsTheMainMenuAndReportsACommandThatItCannotRun()
 	{
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
-		Console.SetIn(new StringReader("click Nobody\nenter Nobody\nshow\n"));
+		Console.SetIn(new StringReader("click Nobody\nenter Nobody\npress Play x\nshow\n"));
 		Application.hasQuit = false;
 		Host.Main();
-		Assert.Contains("no active object named Nobody\nno active object named Nobody\nlevel 0\nPlay: active, RGBA(1.000, 1.000, 1.000, 1.000)\n", output.ToString());
+		Assert.Contains("no active object named Nobody\nno active object named Nobody\npress NAME N: N is a number\nlevel 0\nPlay: active, RGBA(1.000, 1.000, 1.000, 1.000)\n", output.ToString());
 		Assert.Equal(8, GameObject.all.Count);
 	}
 
